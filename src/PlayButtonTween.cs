@@ -1,0 +1,9 @@
+using UnityEngine;
+
+public class PlayButtonTween : MonoBehaviour 
+{
+	void Start () 
+	{
+		iTween.ScaleTo ( gameObject, iTween.Hash ( "x" ,transform.localScale.x*1.1f , "y",transform.localScale.y*1.1f , "time",0.5f , "easetype",iTween.EaseType.linear ,"looptype",iTween.LoopType.pingPong ) ) ;
+	}
+}
