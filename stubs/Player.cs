@@ -46,6 +46,8 @@ public static class Player
 			five.things [0] = GameObject.Find ("thing2");
 			for (int i = 1; i < five.things.Length; i++)
 				five.things [i] = GameObject.Find ("thing" + (22 + i));
+			for (int i = 0; i < five.things.Length; i++)
+				five.things [i].AddComponent<tk2dButton> ().message = "ThingFunction" + (i + 1);
 			break;
 		}
 		Console.WriteLine ("level " + level + " loaded: " + script.name);
@@ -63,11 +65,24 @@ public static class Player
 			Frame ();
 	}
 
-	// A button's message to the level's script object, as its tk2dButton sends it.
+	// A button's message to the level's script object, as its tk2dButton sends it; a button that its
+	// script turned off sends nothing.
 	public static void Tap (string message)
 	{
-		script.SendMessage (message);
+		if (!ButtonOff (message))
+			script.SendMessage (message);
 		Frame ();
+	}
+
+	static bool ButtonOff (string message)
+	{
+		foreach (GameObject shown in scene)
+			foreach (Component component in shown.components) {
+				tk2dButton button = component as tk2dButton;
+				if (button != null && button.message == message && !button.enabled)
+					return true;
+			}
+		return false;
 	}
 
 	// Press on the object at its position, move the pointer to (x, y) over a few frames, hold it there

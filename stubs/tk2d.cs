@@ -1,5 +1,5 @@
 // Stand-in for 2D Toolkit (tk2d), the sprite package: a sprite's colour, an animator that is played
-// and stopped, and a button that can be turned off. Nothing is drawn.
+// and stopped, and a button that holds its message and can be turned off. Nothing is drawn.
 using UnityEngine;
 
 public class tk2dSprite : Component
@@ -24,4 +24,5 @@ public class tk2dSpriteAnimator : Component
 
 public class tk2dButton : Behaviour
 {
+	public string message;
 }

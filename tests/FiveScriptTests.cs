@@ -44,6 +44,7 @@ public class FiveScriptTests : Game
 	public void DusterComesAfterTheTwelfthThingAndRubsOnlyOverRect1 ()
 	{
 		TapThings (11);
+		Player.Tap ("ThingFunction1");
 		Assert.False (Draggable ("duster"));
 
 		Player.Tap ("ThingFunction12");
