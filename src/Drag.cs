@@ -720,7 +720,7 @@ public class Drag : MonoBehaviour {
 								
 								iTween.Stop(gameObject);
 								
-								GameObject.Find("3rd_Scene").GetComponent<Third_Scene>().Book2();
+								GameObject.Find("3rd_Scene").GetComponent<Third_Scene>().Book3();
 							}
 						}
 					}

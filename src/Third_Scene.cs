@@ -69,6 +69,11 @@ public class Third_Scene : MonoBehaviour
 		itemDone();
 	}
 
+	public void Book3()
+	{
+		itemDone();
+	}
+
 	public void Bread1()
 	{
 		intoBasket("bread1");
