@@ -525,15 +525,15 @@ public class Drag : MonoBehaviour {
 			{
 				Debug.Log("just test");
 				
-				GameObject Rect4 = GameObject.Find("Rect1");
+				GameObject Rect1 = GameObject.Find("Rect1");
 						
-				if(curPosition.x > Rect4.renderer.bounds.min.x)
+				if(curPosition.x > Rect1.renderer.bounds.min.x)
 				{
-					if(curPosition.x < Rect4.renderer.bounds.max.x)
+					if(curPosition.x < Rect1.renderer.bounds.max.x)
 					{
-						if(curPosition.y > Rect4.renderer.bounds.min.y)
+						if(curPosition.y > Rect1.renderer.bounds.min.y)
 						{
-							if(curPosition.y < Rect4.renderer.bounds.max.y)
+							if(curPosition.y < Rect1.renderer.bounds.max.y)
 							{
 								GameObject.Find("Arrow").GetComponent<tk2dSprite>().color = new Color(1.0f,1.0f,1.0f,0.0f);
 								
@@ -554,15 +554,15 @@ public class Drag : MonoBehaviour {
 			{
 				Debug.Log("just test");
 				
-				GameObject Rect4 = GameObject.Find("Rect1");
+				GameObject Rect1 = GameObject.Find("Rect1");
 						
-				if(curPosition.x > Rect4.renderer.bounds.min.x)
+				if(curPosition.x > Rect1.renderer.bounds.min.x)
 				{
-					if(curPosition.x < Rect4.renderer.bounds.max.x)
+					if(curPosition.x < Rect1.renderer.bounds.max.x)
 					{
-						if(curPosition.y > Rect4.renderer.bounds.min.y)
+						if(curPosition.y > Rect1.renderer.bounds.min.y)
 						{
-							if(curPosition.y < Rect4.renderer.bounds.max.y)
+							if(curPosition.y < Rect1.renderer.bounds.max.y)
 							{
 								GameObject.Find("Arrow").GetComponent<tk2dSprite>().color = new Color(1.0f,1.0f,1.0f,0.0f);
 								
@@ -583,15 +583,15 @@ public class Drag : MonoBehaviour {
 			{
 				Debug.Log("just test");
 				
-				GameObject Rect4 = GameObject.Find("Rect1");
+				GameObject Rect1 = GameObject.Find("Rect1");
 						
-				if(curPosition.x > Rect4.renderer.bounds.min.x)
+				if(curPosition.x > Rect1.renderer.bounds.min.x)
 				{
-					if(curPosition.x < Rect4.renderer.bounds.max.x)
+					if(curPosition.x < Rect1.renderer.bounds.max.x)
 					{
-						if(curPosition.y > Rect4.renderer.bounds.min.y)
+						if(curPosition.y > Rect1.renderer.bounds.min.y)
 						{
-							if(curPosition.y < Rect4.renderer.bounds.max.y)
+							if(curPosition.y < Rect1.renderer.bounds.max.y)
 							{
 								GameObject.Find("Arrow").GetComponent<tk2dSprite>().color = new Color(1.0f,1.0f,1.0f,0.0f);
 								
@@ -610,15 +610,15 @@ public class Drag : MonoBehaviour {
 			{
 				Debug.Log("just test");
 				
-				GameObject Rect4 = GameObject.Find("Rect1");
+				GameObject Rect1 = GameObject.Find("Rect1");
 						
-				if(curPosition.x > Rect4.renderer.bounds.min.x)
+				if(curPosition.x > Rect1.renderer.bounds.min.x)
 				{
-					if(curPosition.x < Rect4.renderer.bounds.max.x)
+					if(curPosition.x < Rect1.renderer.bounds.max.x)
 					{
-						if(curPosition.y > Rect4.renderer.bounds.min.y)
+						if(curPosition.y > Rect1.renderer.bounds.min.y)
 						{
-							if(curPosition.y < Rect4.renderer.bounds.max.y)
+							if(curPosition.y < Rect1.renderer.bounds.max.y)
 							{
 								GameObject.Find("Arrow").GetComponent<tk2dSprite>().color = new Color(1.0f,1.0f,1.0f,0.0f);
 								
