@@ -225,9 +225,7 @@ public class Drag : MonoBehaviour {
 			gameObject.transform.position = curPosition;
 		}
 		
-		Vector3 curScreenPoint2 = new Vector3(Input.mousePosition.x, Input.mousePosition.y,screenPoint.z);
-		
-		Vector3 curGameworldpoint = Camera.main.ScreenToWorldPoint(curScreenPoint2);
+		Vector3 curGameworldpoint = Camera.main.ScreenToWorldPoint(curScreenPoint);
 		
 		if(this.gameObject.transform.name == "wiresBase")
 		{
@@ -1174,7 +1172,7 @@ public class Drag : MonoBehaviour {
 		
 		Screen.showCursor=true;
 		
-		gameObject.transform.position = (Vector3)setPosOnUP ;
+		gameObject.transform.position = setPosOnUP ;
 		
 		if(Application.loadedLevel == 5)
 		{
